@@ -40,3 +40,9 @@ public class SteamCuringHttpApiModule : AbpModule
         });
     }
 }
+
+public class SteamCuringApplicationContractsModule : AbpModule
+{
+    public override void ConfigureServices(ServiceConfigurationContext context) =>
+        Configure<AbpLocalizationOptions>(options => options.Resources.Add<SteamCuringResource>());
+}

@@ -27,14 +27,14 @@ public class SteamCuringClientController : SteamCuringController, ISteamCuringCl
 
     [HttpPost]
     [Route("")]
-    public virtual Task<SteamCuringClientDto> CreateAsync(CreateUpdateSteamCuringClientDto input)
+    public virtual Task<SteamCuringClientDto> CreateAsync([FromBody] CreateUpdateSteamCuringClientDto input)
     {
         return _service.CreateAsync(input);
     }
 
     [HttpPut]
     [Route("{id}")]
-    public virtual Task<SteamCuringClientDto> UpdateAsync(Guid id, CreateUpdateSteamCuringClientDto input)
+    public virtual Task<SteamCuringClientDto> UpdateAsync(Guid id, [FromBody] CreateUpdateSteamCuringClientDto input)
     {
         return _service.UpdateAsync(id, input);
     }
@@ -69,7 +69,7 @@ public class SteamCuringClientController : SteamCuringController, ISteamCuringCl
 
     [HttpPost]
     [Route("bind-component")]
-    public Task<SteamCuringClientDto> BindComponentAsync(Guid id, BindComponentSteamCuringClientDto input)
+    public Task<SteamCuringClientDto> BindComponentAsync(Guid id, [FromBody] BindComponentSteamCuringClientDto input)
     {
         return _service.BindComponentAsync(id, input);
     }

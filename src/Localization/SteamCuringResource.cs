@@ -1,0 +1,6 @@
+/*
+ * The localization resource of the SteamCuring module.
+ */
+namespace Zalvotia.Ics.SteamCuring.Localization;
+
+public class SteamCuringResource;
