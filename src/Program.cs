@@ -9,7 +9,9 @@ builder.Services.AddDbContext<SteamCuringDbContext>(o => o.UseSqlite(builder.Con
 var abpApplication = builder.Services.AddApplication<SteamCuringHttpApiModule>();
 var app = builder.Build();
 abpApplication.Initialize(app.Services);
-using var scope = app.Services.CreateScope();
-scope.ServiceProvider.GetRequiredService<SteamCuringDbContext>().Database.EnsureCreated();
+using (var scope = app.Services.CreateScope())
+{
+    scope.ServiceProvider.GetRequiredService<SteamCuringDbContext>().Database.EnsureCreated();
+}
 app.MapControllers();
 app.Run();

@@ -1,5 +1,5 @@
 /*
- * Stand-in for Volo.Abp.Localization and Volo.Abp.UI (not served here): resources, their base resource types, AbpUi.
+ * Stand-in for Volo.Abp.Localization and Volo.Abp.UI (not served here): resources and AbpUi.
  */
 namespace Volo.Abp.Localization
 {
