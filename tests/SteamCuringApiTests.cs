@@ -41,8 +41,8 @@ public class SteamCuringApiTests
             ("GET", $"record/list-by-component-id/{part}", null, "^(?!.*clientId).*:40,.*:41,"),
             ("GET", $"beam-record/{id}", null, $"{beam}"),
             ("GET", "beam-record", null, "\"totalCount\":1"),
-            ("GET", $"/by-beamId/{beam}", null, $"{id}"),
-            ("GET", $"/by-beamId/{id}", null, null),
+            ("GET", $"beam-record/by-beamId/{beam}", null, $"{id}"),
+            ("GET", $"beam-record/by-beamId/{id}", null, null),
         })
         {
             var response = await http.SendAsync(new(new(method), path) { Content = body == null ? null : JsonContent.Create(body) });

@@ -40,7 +40,7 @@ public class SteamCuringBeamRecordController : SteamCuringController, ISteamCuri
     }
 
     [HttpGet]
-    [Route("/by-beamId/{beamId}")]
+    [Route("by-beamId/{beamId}")]
     public Task<SteamCuringBeamRecordDto> GetByBeamIdAsync(Guid beamId)
     {
         return _service.GetByBeamIdAsync(beamId);
