@@ -29,8 +29,7 @@ public class SteamCuringRecordController : SteamCuringController, ISteamCuringRe
     [Route("{id}")]
     public virtual Task<SteamCuringRecordDto> GetAsync(Guid id)
     {
-        // The ! only quiets nullable analysis; the constructor always assigns the field.
-        return _service!.GetAsync(id);
+        return _service.GetAsync(id);
     }
 
     [HttpGet]
